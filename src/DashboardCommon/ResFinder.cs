@@ -1,0 +1,4 @@
+namespace DevExpress.DashboardCommon {
+	public class ResFinder {
+	}
+}

@@ -1,0 +1,4 @@
+namespace DevExpress.DashboardWeb {
+	public class ResFinder {
+	}
+}
