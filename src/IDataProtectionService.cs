@@ -1,0 +1,6 @@
+namespace DevExpress.DashboardCommon.Native {
+	public interface IDataProtectionService {
+		string Protect(string value);
+		string Unprotect(string value);
+	}
+}
