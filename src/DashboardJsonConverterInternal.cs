@@ -10,7 +10,7 @@ namespace DevExpress.DashboardWeb.Native
 		}
 		public static XDocument JsonToXml(string json, IDataProtectionService dataProtectionService)
 		{
-			return JsonToXml(json, (string)null, dataProtectionService);
+			return JsonToXml(json, null, dataProtectionService);
 		}
 		/// <summary>
 		/// Works on a copy of the document, so patching never alters the caller's XDocument.
