@@ -19,15 +19,15 @@ namespace DevExpress.DashboardWeb.Native {
 		public Dictionary<string, object> ConvertDashboardStateToDictionary(DashboardState dashboardState) {
 			var result = new Dictionary<string, object>();
 			if(dashboardState.Parameters != null) {
-				var converter = dashboardState.Parameters?.ToDictionary(key => key.Name, value => value.Value);
-				if(converter.Count() > 0) {
-					result[jsonParameters] = converter;
+				var parameters = dashboardState.Parameters.ToDictionary(parameter => parameter.Name, parameter => parameter.Value);
+				if(parameters.Count() > 0) {
+					result[jsonParameters] = parameters;
 				}
 			}
 			if(dashboardState.Items != null) {
 				// ToDictionary throws on duplicate item names, so each ItemName must be unique
 				// within the state.
-				var converter = dashboardState.Items?.ToDictionary(itemState => itemState.ItemName, itemState => {
+				var items = dashboardState.Items.ToDictionary(itemState => itemState.ItemName, itemState => {
 					var itemDictionary = new Dictionary<string, object>();
 					if(itemState.MasterFilterValues != null) {
 						itemDictionary.Add("MasterFilterValues", itemState.MasterFilterValues);
@@ -55,8 +55,8 @@ namespace DevExpress.DashboardWeb.Native {
 					}
 					return itemDictionary;
 				});
-				if(converter.Count() > 0) {
-					result[jsonItems] = converter;
+				if(items.Count() > 0) {
+					result[jsonItems] = items;
 				}
 			}
 			return result;
